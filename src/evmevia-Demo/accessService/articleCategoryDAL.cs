@@ -1,0 +1,186 @@
+using System.Data;
+using System.Text;
+using IService;
+using DBUtility;
+using System.Data.OleDb;
+namespace accessService
+{
+	/// <summary>
+	/// Interface implementation of article category
+	/// </summary>
+	public class articleCategoryDAL:IarticleCategory
+	{
+		#region  SQL basic
+		private const string sql_select = "select Id,categoryTitle,categoryName,categoryEname,BZ,categoryKeyowrds,categoryDesption from articleCategory ";
+		#endregion
+
+		#region IarticleCategory member
+
+		public int Insert(Model.articleCategory o)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("insert into articleCategory(");
+			strSql.Append("categoryTitle,categoryName,categoryEname,BZ,categoryKeyowrds,categoryDesption");
+			strSql.Append(")values(");
+			strSql.Append("@categoryTitle,");
+			strSql.Append("@categoryName,");
+			strSql.Append("@categoryEname,");
+			strSql.Append("@BZ,");
+			strSql.Append("@categoryKeyowrds,");
+			strSql.Append("@categoryDesption");
+			strSql.Append(")");
+			OleDbParameter[] para={					
+							new OleDbParameter("@categoryTitle",SqlDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@categoryName",SqlDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@categoryEname",SqlDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@BZ",SqlDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@categoryKeyowrds",SqlDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@categoryDesption",SqlDbType.VarChar)                                                                                                                         
+   
+   
+   			};
+			para[0].Value=o.categoryTitle;                        
+			para[1].Value=o.categoryName;                        
+			para[2].Value=o.categoryEname;                        
+			para[3].Value=o.BZ;                        
+			para[4].Value=o.categoryKeyowrds;                        
+			para[5].Value=o.categoryDesption;                        
+
+			int result;
+			result=accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(), para);
+			return result;																								}         
+
+		public int del(int Id)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("delete from articleCategory where Id=@Id");
+			OleDbParameter[] para={
+									 new OleDbParameter("@Id",SqlDbType.Int)			};
+			para[0].Value=Id;
+
+			int result;
+			result=accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(),para);
+			return result;
+		}
+
+
+		public int update(Model.articleCategory o)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("update articleCategory set ");
+			strSql.Append("categoryTitle=@categoryTitle,");
+			strSql.Append("categoryName=@categoryName,");
+			strSql.Append("categoryEname=@categoryEname,");
+			strSql.Append("BZ=@BZ,");
+			strSql.Append("categoryKeyowrds=@categoryKeyowrds,");
+			strSql.Append("categoryDesption=@categoryDesption");
+			strSql.Append(" where Id=@Id");
+			OleDbParameter[] para={
+									 new OleDbParameter("@categoryTitle",SqlDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@categoryName",SqlDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@categoryEname",SqlDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@BZ",SqlDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@categoryKeyowrds",SqlDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@categoryDesption",SqlDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@Id",SqlDbType.Int)			};
+			para[6].Value=o.Id;                        
+			para[0].Value=o.categoryTitle;                        
+			para[1].Value=o.categoryName;                        
+			para[2].Value=o.categoryEname;                        
+			para[3].Value=o.BZ;                        
+			para[4].Value=o.categoryKeyowrds;                        
+			para[5].Value=o.categoryDesption;
+			int result;
+			result=accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(),para);
+			return result;
+		}
+
+		public Model.articleCategory getById(int Id)
+		{
+			Model.articleCategory o=new Model.articleCategory();
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append(sql_select);
+			strSql.Append("where Id=@Id");
+			OleDbParameter[] para={
+									 new OleDbParameter("@Id",SqlDbType.Int)			};
+			para[0].Value=Id;
+			using(OleDbDataReader odr=accessHelper.ExecuteReader(accessHelper.conn,CommandType.Text,strSql.ToString(),para))
+			{
+				if(odr.Read())
+				{
+					o=new Model.articleCategory(                                           
+					  (int)odr.GetInt32(0)       ,//Id                                                            
+					  (string)odr["categoryTitle"].ToString()       ,//categoryTitle                                                            
+					  (string)odr["categoryName"].ToString()       ,//categoryName                                                            
+					  (string)odr["categoryEname"].ToString()       ,//categoryEname                                                            
+					  (string)odr["BZ"].ToString()       ,//BZ                                                            
+					  (string)odr["categoryKeyowrds"].ToString()       ,//categoryKeyowrds                                                            
+					  (string)odr["categoryDesption"].ToString()         //categoryDesption                                                            
+					   );                                                                   
+                 
+
+				}
+			}
+			return o;
+		}
+
+		public Model.articleCategory getByName(string sName)
+		{
+			Model.articleCategory o = new Model.articleCategory();
+			StringBuilder strSql = new StringBuilder();
+			strSql.Append(sql_select);
+			strSql.Append(" where categoryEname=@categoryEname ");
+			OleDbParameter[] para={
+									 new OleDbParameter("@categoryEname",SqlDbType.VarChar)			};
+			para[0].Value = sName ?? string.Empty;
+
+			using (OleDbDataReader odr = accessHelper.ExecuteReader(accessHelper.conn, CommandType.Text, strSql.ToString(), para))
+			{
+				if (odr.Read())
+				{
+					o = new Model.articleCategory(
+					  (int)odr.GetInt32(0),//Id                                                            
+					  (string)odr["categoryTitle"].ToString(),//categoryTitle                                                            
+					  (string)odr["categoryName"].ToString(),//categoryName                                                            
+					  (string)odr["categoryEname"].ToString(),//categoryEname                                                            
+					  (string)odr["BZ"].ToString(),//BZ                                                            
+					  (string)odr["categoryKeyowrds"].ToString(),//categoryKeyowrds                                                            
+					  (string)odr["categoryDesption"].ToString()//categoryDesption                                                            
+					   );
+
+
+
+				}
+			}
+			return o;
+		}
+
+
+
+
+		public System.Collections.Generic.IList<Model.articleCategory> getAll()
+		{
+			System.Collections.Generic.IList<Model.articleCategory> objects=new System.Collections.Generic.List<Model.articleCategory>();
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append(sql_select);
+			strSql.Append(" order by Id desc");
+			using(OleDbDataReader odr=accessHelper.ExecuteReader(accessHelper.conn,CommandType.Text,strSql.ToString()))
+			{
+				while(odr.Read())
+				{
+					objects.Add(new Model.articleCategory(                                           
+					  (int)odr.GetInt32(0)       ,//Id                                                            
+					  (string)odr["categoryTitle"].ToString()       ,//categoryTitle                                                            
+					  (string)odr["categoryName"].ToString()       ,//categoryName                                                            
+					  (string)odr["categoryEname"].ToString()       ,//categoryEname                                                            
+					  (string)odr["BZ"].ToString()       ,//BZ                                                            
+					  (string)odr["categoryKeyowrds"].ToString()       ,//categoryKeyowrds                                                            
+					  (string)odr["categoryDesption"].ToString()         //categoryDesption                                                            
+					   ) );      
+				}
+			}
+			return objects;
+		}
+        #endregion
+    }
+}

@@ -1,0 +1,73 @@
+// Stand-in for the Windows OleDb provider and the Access (Jet) engine: SQLite does the database work.
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    /// <summary>
+    /// Runs the DAL's Access SQL on SQLite, binding the parameters by name.
+    /// </summary>
+    public class OleDbCommand
+    {
+        private readonly SqliteCommand sqlite;
+
+        public OleDbCommand(string cmdText, OleDbConnection connection)
+        {
+            sqlite = connection.sqlite.CreateCommand();
+            sqlite.CommandText = ToSqlite(cmdText);
+        }
+
+        public CommandType CommandType
+        {
+            get { return sqlite.CommandType; }
+            set { sqlite.CommandType = value; }
+        }
+
+        public List<OleDbParameter> Parameters { get; } = new List<OleDbParameter>();
+
+        public int ExecuteNonQuery()
+        {
+            return Bound().ExecuteNonQuery();
+        }
+
+        public object ExecuteScalar()
+        {
+            return OleDbDataReader.AccessValue(Bound().ExecuteScalar());
+        }
+
+        public OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        {
+            return new OleDbDataReader(Bound().ExecuteReader(behavior));
+        }
+
+        private SqliteCommand Bound()
+        {
+            foreach (OleDbParameter p in Parameters)
+                sqlite.Parameters.AddWithValue(p.ParameterName, p.Value);
+            return sqlite;
+        }
+
+        /// <summary>
+        /// Access to SQLite: "select top N ..." ends in "limit N" (a subquery before its closing bracket),
+        /// '%'+@x+'%' joins strings with ||, and DATEDIFF's interval becomes a string.
+        /// </summary>
+        internal static string ToSqlite(string sql)
+        {
+            Match top;
+            while ((top = Regex.Match(sql, @"select\s+top\s+(\d+)", RegexOptions.IgnoreCase)).Success)
+            {
+                int end = top.Index + top.Length, depth = 0;
+                for (; end < sql.Length; end++)
+                {
+                    if (sql[end] == '(') depth++;
+                    else if (sql[end] == ')' && depth-- == 0) break;
+                }
+                sql = sql.Substring(0, top.Index) + "select" + sql.Substring(top.Index + top.Length, end - top.Index - top.Length)
+                    + " limit " + top.Groups[1].Value + sql.Substring(end);
+            }
+            sql = Regex.Replace(sql, @"(?<=')\+|\+(?=')", "||");
+            return Regex.Replace(sql, @"DATEDIFF\((\w+),", "DATEDIFF('$1',", RegexOptions.IgnoreCase);
+        }
+    }
+}

@@ -407,7 +407,7 @@ namespace accessService
             strSql.Append("select top " + len + " ");
             strSql.Append(sql_select3);
             strSql.Append("  inner join articleCategory on article.articleCategoryId=articleCategory.Id ");
-            strSql.Append(" where createTime like'%'+@createTime+'%'escape'/' " + "or createTime like'%'+@createTime2+'%'escape'/' ");
+            strSql.Append(" where (createTime like'%'+@createTime+'%'escape'/' " + "or createTime like'%'+@createTime2+'%'escape'/') ");
             OleDbParameter[] pr = {
                   new OleDbParameter("@createTime", OleDbType.LongVarChar),
                   new OleDbParameter("@createTime2", OleDbType.LongVarChar),

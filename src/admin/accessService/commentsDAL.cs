@@ -138,7 +138,8 @@ namespace accessService
                     {
                         tempSql = tempSql + " and  commentShow=1 ";
                     }
-                    tempSql = tempSql + "order by Id desc)";
+                    tempSql = tempSql + "order by Id desc) and commentAId=" + AId + " ";
+                    if (sh == 1) tempSql = tempSql + " and commentShow=1 ";
                 }
                 else
                 {
@@ -147,6 +148,7 @@ namespace accessService
                         tempSql = tempSql + " where  commentShow=1 ";
                     }
                     tempSql = tempSql + "order by Id desc)";
+                    if (sh == 1) tempSql = tempSql + " and commentShow=1 ";
                 }
  
             }

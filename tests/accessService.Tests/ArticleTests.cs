@@ -66,7 +66,8 @@ namespace accessService.Tests
 
             Assert.Equal(4, articles.getqCount(0, 0, 0));
             Assert.Equal(2, articles.getqCount(1, 1, 0));
-            Assert.Equal(1, articles.getqCount(0, 1, 8) + articles.getqCount(2, 0, 7));
+            Assert.Equal(0, articles.getqCount(0, 1, 8));
+            Assert.Equal(1, articles.getqCount(2, 0, 7));
         }
 
         [Fact]

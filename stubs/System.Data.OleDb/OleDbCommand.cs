@@ -50,7 +50,7 @@ namespace System.Data.OleDb
 
         /// <summary>
         /// Access to SQLite: "select top N ..." ends in "limit N" (a subquery before its closing bracket),
-        /// '%'+@x+'%' joins strings with ||, and DATEDIFF's interval becomes a string.
+        /// and '%'+@x+'%' joins strings with ||.
         /// </summary>
         internal static string ToSqlite(string sql)
         {
@@ -66,8 +66,7 @@ namespace System.Data.OleDb
                 sql = sql.Substring(0, top.Index) + "select" + sql.Substring(top.Index + top.Length, end - top.Index - top.Length)
                     + " limit " + top.Groups[1].Value + sql.Substring(end);
             }
-            sql = Regex.Replace(sql, @"(?<=')\+|\+(?=')", "||");
-            return Regex.Replace(sql, @"DATEDIFF\((\w+),", "DATEDIFF('$1',", RegexOptions.IgnoreCase);
+            return Regex.Replace(sql, @"(?<=')\+|\+(?=')", "||");
         }
     }
 }

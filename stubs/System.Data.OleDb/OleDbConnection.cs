@@ -20,9 +20,9 @@ namespace System.Data.OleDb
         public void Open()
         {
             sqlite.Open();
-            // Access's DATEDIFF and getDate(); the DAL only asks for whole days.
-            sqlite.CreateFunction("getDate", () => DateTime.Now);
-            sqlite.CreateFunction("DATEDIFF", (string interval, DateTime start, DateTime end) => (end.Date - start.Date).Days);
+            // Access's DateDiff and Now(); the DAL only asks for whole days ('d').
+            sqlite.CreateFunction("Now", () => DateTime.Now);
+            sqlite.CreateFunction("DateDiff", (string interval, DateTime start, DateTime end) => (end.Date - start.Date).Days);
         }
 
         public void Dispose()

@@ -441,7 +441,7 @@ namespace accessService
             strSql.Append("select top " + len + " ");
             strSql.Append(sql_select3);
             strSql.Append("  inner join articleCategory on article.articleCategoryId=articleCategory.Id ");
-            strSql.Append(" where DATEDIFF(day,createTime,getDate())<" + df + " and DATEDIFF(day,createTime,getDate())>" + ds + "  ");
+            strSql.Append(" where DateDiff('d',createTime,Now())<" + df + " and DateDiff('d',createTime,Now())>" + ds + "  ");
             if (categoryId != 0)
                 strSql.Append(" and article.articleCategoryId=" + categoryId + " ");
             strSql.Append("order by article.Hits desc,article.Id desc ");

@@ -6,7 +6,7 @@ using Microsoft.Data.Sqlite;
 namespace System.Data.OleDb
 {
     /// <summary>
-    /// Runs the DAL's Access SQL on SQLite, binding the parameters by name.
+    /// Runs the DAL's Access SQL on SQLite, binding the parameters by position, as Access does.
     /// </summary>
     public class OleDbCommand
     {
@@ -41,10 +41,19 @@ namespace System.Data.OleDb
             return new OleDbDataReader(Bound().ExecuteReader(behavior));
         }
 
+        /// <summary>
+        /// Access ignores the parameters' names: the n-th parameter added fills the n-th distinct @name in the SQL
+        /// (a name used twice is one parameter); parameters past the last name are left over.
+        /// </summary>
         private SqliteCommand Bound()
         {
-            foreach (OleDbParameter p in Parameters)
-                sqlite.Parameters.AddWithValue(p.ParameterName, p.Value);
+            List<string> names = new List<string>();
+            foreach (Match m in Regex.Matches(sqlite.CommandText, @"@\w+"))
+                if (!names.Contains(m.Value)) names.Add(m.Value);
+            if (names.Count > Parameters.Count)
+                throw new InvalidOperationException("No value given for one or more required parameters.");
+            for (int i = 0; i < names.Count; i++)
+                sqlite.Parameters.AddWithValue(names[i], Parameters[i].Value);
             return sqlite;
         }
 

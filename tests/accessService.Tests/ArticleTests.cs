@@ -60,6 +60,7 @@ namespace accessService.Tests
             Assert.Equal(new[] { 4, 3, 2, 1 }, articles.getTextList(0, 10, 0, 0, 0, "id").Select(a => a.Id));
             Assert.Equal(new[] { 4, 1 }, articles.getTextList(0, 10, 1, 1, 0, "id").Select(a => a.Id));
             Assert.Equal(new[] { "news", "news" }, articles.getTextList(0, 10, 1, 1, 0, "id").Select(a => a.articleFrom));
+            Assert.Equal(new[] { 4, 3, 1 }, articles.getTextList(0, 10, 0, 0, 7, "id").Select(a => a.Id));
             Assert.Equal(new[] { 1, 4, 3 }, articles.getPicList(0, 10, 0, 0, 7, "hits").Select(a => a.Id));
             Assert.Equal(new[] { 5, 2, 1 }, articles.getPicList(0, 10, 0, 0, 7, "hits").Select(a => a.Hits));
             Assert.Equal(new[] { 2, 1, 4 }, articles.getPicList(0, 10, 1, 0, 0, "hits").Select(a => a.Id));

@@ -270,7 +270,7 @@ namespace accessService
                 }
                 else
                 {
-                    strSql.Append(" where  article.articleCategoryId<>0 ");
+                    strSql.Append(" where  article.articleCategoryId<>@articleCategoryId ");
                 }
 
                 if (sh == 1) strSql.Append("and article.isShow=1 ");
@@ -296,7 +296,7 @@ namespace accessService
             }
             else
             {
-                strSql.Append("  article.articleCategoryId<>0 ");
+                strSql.Append("  article.articleCategoryId<>@articleCategoryId ");
             }
 
             if (sh == 1) strSql.Append("and article.isShow=1 ");
@@ -350,7 +350,7 @@ namespace accessService
                 }
                 else
                 {
-                    strSql.Append(" where  article.articleCategoryId<>0 ");
+                    strSql.Append(" where  article.articleCategoryId<>@articleCategoryId ");
                 }
 
                 if (sh == 1) strSql.Append("and article.isShow=1 ");
@@ -376,7 +376,7 @@ namespace accessService
             }
             else
             {
-                strSql.Append(" article.articleCategoryId<>0 ");
+                strSql.Append(" article.articleCategoryId<>@articleCategoryId ");
             }
 
             if (sh == 1) strSql.Append("and article.isShow=1 ");
@@ -537,9 +537,15 @@ namespace accessService
                 new OleDbParameter("@articleCategoryId", OleDbType.Integer),
                 new OleDbParameter("@Id", OleDbType.Integer)    
                     };           
+            pr[0].Value = kw1;
+            pr[1].Value = kw2;
+            pr[2].Value = kw3;
+            pr[3].Value = categoryId;
+            pr[4].Value = Id;
             if (string.IsNullOrWhiteSpace(kw1) && string.IsNullOrWhiteSpace(kw2) && string.IsNullOrWhiteSpace(kw3))
             {
                 strSql.Append(" article.articleCategoryId=@articleCategoryId ");
+                pr = new OleDbParameter[] { pr[3], pr[4] };
             }
             else
             {
@@ -550,11 +556,6 @@ namespace accessService
             }
             strSql.Append("  and article.Id<@Id ");
             strSql.Append(" order by article.Id desc ");
-            pr[0].Value = kw1;
-            pr[1].Value = kw2;
-            pr[2].Value = kw3;
-            pr[3].Value = categoryId;
-            pr[4].Value = Id;
             using (OleDbDataReader dr = accessHelper.ExecuteReader(accessHelper.conn, CommandType.Text, strSql.ToString(), pr))
             {
                 while (dr.Read())

@@ -127,6 +127,7 @@ namespace accessService.Tests
 
             Assert.Equal(new[] { 2, 1 }, articles.getxList("apple", "banana", "cherry", 10, 1, 5).Select(a => a.Id));
             Assert.Equal(new[] { 4, 2 }, articles.getxList(null, " ", null, 2, 1, 5).Select(a => a.Id));
+            Assert.Equal(new[] { 1 }, articles.getxList("apple", null, " ", 10, 1, 5).Select(a => a.Id));
 
             articles.updateHits(1);
             articles.updateHits(1);

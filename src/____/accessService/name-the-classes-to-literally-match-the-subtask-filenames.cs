@@ -537,9 +537,9 @@ namespace accessService
                 new OleDbParameter("@articleCategoryId", OleDbType.Integer),
                 new OleDbParameter("@Id", OleDbType.Integer)    
                     };           
-            pr[0].Value = kw1;
-            pr[1].Value = kw2;
-            pr[2].Value = kw3;
+            pr[0].Value = string.IsNullOrWhiteSpace(kw1) ? (object)DBNull.Value : kw1;
+            pr[1].Value = string.IsNullOrWhiteSpace(kw2) ? (object)DBNull.Value : kw2;
+            pr[2].Value = string.IsNullOrWhiteSpace(kw3) ? (object)DBNull.Value : kw3;
             pr[3].Value = categoryId;
             pr[4].Value = Id;
             if (string.IsNullOrWhiteSpace(kw1) && string.IsNullOrWhiteSpace(kw2) && string.IsNullOrWhiteSpace(kw3))

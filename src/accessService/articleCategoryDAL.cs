@@ -46,9 +46,8 @@ namespace accessService
 			para[4].Value=o.categoryKeyowrds;                        
 			para[5].Value=o.categoryDesption;                        
 
-			int result;
-			result=accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(), para);
-			return result;																								}         
+			return accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(), para);
+		}
 
 		public int del(int Id)
 		{
@@ -58,9 +57,7 @@ namespace accessService
 									 new OleDbParameter("@Id",SqlDbType.Int)			};
 			para[0].Value=Id;
 
-			int result;
-			result=accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(),para);
-			return result;
+			return accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(),para);
 		}
 
 
@@ -90,9 +87,7 @@ namespace accessService
 			para[3].Value=o.BZ;                        
 			para[4].Value=o.categoryKeyowrds;                        
 			para[5].Value=o.categoryDesption;
-			int result;
-			result=accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(),para);
-			return result;
+			return accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(),para);
 		}
 
 		public Model.articleCategory getById(int Id)
@@ -109,13 +104,13 @@ namespace accessService
 				if(odr.Read())
 				{
 					o=new Model.articleCategory(                                           
-					  (int)odr.GetInt32(0)       ,//Id                                                            
-					  (string)odr["categoryTitle"].ToString()       ,//categoryTitle                                                            
-					  (string)odr["categoryName"].ToString()       ,//categoryName                                                            
-					  (string)odr["categoryEname"].ToString()       ,//categoryEname                                                            
-					  (string)odr["BZ"].ToString()       ,//BZ                                                            
-					  (string)odr["categoryKeyowrds"].ToString()       ,//categoryKeyowrds                                                            
-					  (string)odr["categoryDesption"].ToString()         //categoryDesption                                                            
+					  odr.GetInt32(0)       ,//Id
+					  odr["categoryTitle"].ToString()       ,//categoryTitle
+					  odr["categoryName"].ToString()       ,//categoryName
+					  odr["categoryEname"].ToString()       ,//categoryEname
+					  odr["BZ"].ToString()       ,//BZ
+					  odr["categoryKeyowrds"].ToString()       ,//categoryKeyowrds
+					  odr["categoryDesption"].ToString()         //categoryDesption
 					   );                                                                   
                  
 
@@ -139,13 +134,13 @@ namespace accessService
 				if (odr.Read())
 				{
 					o = new Model.articleCategory(
-					  (int)odr.GetInt32(0),//Id                                                            
-					  (string)odr["categoryTitle"].ToString(),//categoryTitle                                                            
-					  (string)odr["categoryName"].ToString(),//categoryName                                                            
-					  (string)odr["categoryEname"].ToString(),//categoryEname                                                            
-					  (string)odr["BZ"].ToString(),//BZ                                                            
-					  (string)odr["categoryKeyowrds"].ToString(),//categoryKeyowrds                                                            
-					  (string)odr["categoryDesption"].ToString()//categoryDesption                                                            
+					  odr.GetInt32(0),//Id
+					  odr["categoryTitle"].ToString(),//categoryTitle
+					  odr["categoryName"].ToString(),//categoryName
+					  odr["categoryEname"].ToString(),//categoryEname
+					  odr["BZ"].ToString(),//BZ
+					  odr["categoryKeyowrds"].ToString(),//categoryKeyowrds
+					  odr["categoryDesption"].ToString()//categoryDesption
 					   );
 
 
@@ -169,13 +164,13 @@ namespace accessService
 				while(odr.Read())
 				{
 					objects.Add(new Model.articleCategory(                                           
-					  (int)odr.GetInt32(0)       ,//Id                                                            
-					  (string)odr["categoryTitle"].ToString()       ,//categoryTitle                                                            
-					  (string)odr["categoryName"].ToString()       ,//categoryName                                                            
-					  (string)odr["categoryEname"].ToString()       ,//categoryEname                                                            
-					  (string)odr["BZ"].ToString()       ,//BZ                                                            
-					  (string)odr["categoryKeyowrds"].ToString()       ,//categoryKeyowrds                                                            
-					  (string)odr["categoryDesption"].ToString()         //categoryDesption                                                            
+					  odr.GetInt32(0)       ,//Id
+					  odr["categoryTitle"].ToString()       ,//categoryTitle
+					  odr["categoryName"].ToString()       ,//categoryName
+					  odr["categoryEname"].ToString()       ,//categoryEname
+					  odr["BZ"].ToString()       ,//BZ
+					  odr["categoryKeyowrds"].ToString()       ,//categoryKeyowrds
+					  odr["categoryDesption"].ToString()         //categoryDesption
 					   ) );      
 				}
 			}

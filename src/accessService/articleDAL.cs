@@ -578,7 +578,7 @@ namespace accessService
             OleDbParameter[] param ={
 					new OleDbParameter("@Id", OleDbType.Integer,4)			};
             param[0].Value = Id;
-            int count = accessHelper.ExecuteNonQuery(accessHelper.conn, CommandType.Text, strSql.ToString(), param);
+            accessHelper.ExecuteNonQuery(accessHelper.conn, CommandType.Text, strSql.ToString(), param);
         }
         /// <summary>
         /// 总条数

@@ -191,8 +191,7 @@ namespace accessService
             IList<userInfo> list = new List<userInfo>();
             StringBuilder strSql = new StringBuilder();
             string strWhere = "";
-            string strSql2 = sql_select.Replace("select", "select top " + pageSize + " ");
-            strSql.Append(strSql2);
+            strSql.Append(sql_select.Replace("select", "select top " + pageSize + " "));
             List<OleDbParameter> parameters = new List<OleDbParameter>();
 
             if (string.IsNullOrWhiteSpace(userName))

@@ -125,8 +125,7 @@ namespace accessService
             IList<Model.comments> commentsList = new List<Model.comments>();
             StringBuilder strSql = new StringBuilder();
             string tempSql = "";
-            string strSelect = sql_select.Replace("select", "select top " + pageSize + " ");
-            strSql.Append(strSelect);
+            strSql.Append(sql_select.Replace("select", "select top " + pageSize + " "));
             if (page > 0)
             {
                 tempSql = "where Id not in(select top " + (page * pageSize) + " Id from comments ";
@@ -193,7 +192,7 @@ namespace accessService
         }
         public int commentSH(int Id)
         {
-            string sqlUpdate = "update comments set commentShow=1 where Id=" + Id + "";
+            string sqlUpdate = "update comments set commentShow=1 where Id=" + Id;
             int result = DBUtility.accessHelper.ExecuteNonQuery(DBUtility.accessHelper.conn, CommandType.Text, sqlUpdate);
             return result;
         }

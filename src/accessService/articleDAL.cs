@@ -22,15 +22,15 @@ namespace accessService
         /// <summary>
         ///  查询字符串2
         /// </summary>
-        private const string sql_select2 = "article.Id,article.articleTitle,article.articleCategoryId,articleCategory.categoryEname from article ";
+        private const string sql_selectText = "article.Id,article.articleTitle,article.articleCategoryId,articleCategory.categoryEname from article ";
         /// <summary>
         /// 查询图片格式
         /// </summary>
-        private const string sql_select3 = "article.Id,article.articleTitle,article.articleCategoryId,article.articleThumbnails,article.articleText,article.Hits,articleCategory.categoryEname from article ";
+        private const string sql_selectPic = "article.Id,article.articleTitle,article.articleCategoryId,article.articleThumbnails,article.articleText,article.Hits,articleCategory.categoryEname from article ";
         /// <summary>
         /// 查询图片格字符串2
         /// </summary>
-        private const string sql_select4 = "article.Id,article.articleTitle,article.articleCategoryId,article.articleThumbnails,articleCategory.categoryEname from article ";
+        private const string sql_selectRelated = "article.Id,article.articleTitle,article.articleCategoryId,article.articleThumbnails,articleCategory.categoryEname from article ";
 
         /// <summary>
         /// 文章保存
@@ -256,7 +256,7 @@ namespace accessService
             IList<Model.article> li = new List<Model.article>();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select top " + pageSize + " ");
-            strSql.Append(sql_select2);
+            strSql.Append(sql_selectText);
             strSql.Append("  inner join articleCategory on article.articleCategoryId=articleCategory.Id ");
             OleDbParameter[] pr = { new OleDbParameter("@articleCategoryId",OleDbType.Integer),
                               new OleDbParameter("@articleAuthorId",OleDbType.Integer)
@@ -336,7 +336,7 @@ namespace accessService
             //查询前top条数据
             strSql.Append("select top " + pageSize + " ");
             //添加查询字符串
-            strSql.Append(sql_select3);
+            strSql.Append(sql_selectPic);
             strSql.Append("  inner join articleCategory on article.articleCategoryId=articleCategory.Id ");
             OleDbParameter[] pr = { new OleDbParameter("@articleCategoryId", OleDbType.Integer),
                               new OleDbParameter("@articleAuthorId", OleDbType.Integer)
@@ -405,7 +405,7 @@ namespace accessService
             IList<Model.article> li = new List<Model.article>();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select top " + len + " ");
-            strSql.Append(sql_select3);
+            strSql.Append(sql_selectPic);
             strSql.Append("  inner join articleCategory on article.articleCategoryId=articleCategory.Id ");
             strSql.Append(" where (createTime like'%'+@createTime+'%'escape'/' " + "or createTime like'%'+@createTime2+'%'escape'/') ");
             OleDbParameter[] pr = {
@@ -439,7 +439,7 @@ namespace accessService
             IList<Model.article> li = new List<Model.article>();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select top " + len + " ");
-            strSql.Append(sql_select3);
+            strSql.Append(sql_selectPic);
             strSql.Append("  inner join articleCategory on article.articleCategoryId=articleCategory.Id ");
             strSql.Append(" where DateDiff('d',createTime,Now())<" + df + " and DateDiff('d',createTime,Now())>" + ds + "  ");
             if (categoryId != 0)
@@ -469,7 +469,7 @@ namespace accessService
             }
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select ");
-            strSql.Append(sql_select3);
+            strSql.Append(sql_selectPic);
             strSql.Append("  inner join articleCategory on article.articleCategoryId=articleCategory.Id ");
             strSql.Append(" where article.Id in(" + string.Join(",", idList) + ") order by article.Id desc ");
             using (OleDbDataReader dr = accessHelper.ExecuteReader(accessHelper.conn, CommandType.Text, strSql.ToString()))
@@ -492,7 +492,7 @@ namespace accessService
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select ");
-            strSql.Append(sql_select3);
+            strSql.Append(sql_selectPic);
             strSql.Append("  inner join articleCategory on article.articleCategoryId=articleCategory.Id ");
             strSql.Append(" where article.articleCategoryId=" + categoryId + " ");
             if (vType == 1)
@@ -526,7 +526,7 @@ namespace accessService
             IList<Model.article> li = new List<Model.article>();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select top " + len + " ");
-            strSql.Append(sql_select4);
+            strSql.Append(sql_selectRelated);
             strSql.Append("  inner join articleCategory on article.articleCategoryId=articleCategory.Id ");
             strSql.Append("where ");
 

@@ -30,12 +30,12 @@ namespace accessService
 			strSql.Append("@categoryDesption");
 			strSql.Append(")");
 			OleDbParameter[] para={					
-							new OleDbParameter("@categoryTitle",SqlDbType.VarChar),                                                                                                                         
-							new OleDbParameter("@categoryName",SqlDbType.VarChar),                                                                                                                         
-							new OleDbParameter("@categoryEname",SqlDbType.VarChar),                                                                                                                         
-							new OleDbParameter("@BZ",SqlDbType.VarChar),                                                                                                                         
-							new OleDbParameter("@categoryKeyowrds",SqlDbType.VarChar),                                                                                                                         
-							new OleDbParameter("@categoryDesption",SqlDbType.VarChar)                                                                                                                         
+							new OleDbParameter("@categoryTitle",OleDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@categoryName",OleDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@categoryEname",OleDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@BZ",OleDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@categoryKeyowrds",OleDbType.VarChar),                                                                                                                         
+							new OleDbParameter("@categoryDesption",OleDbType.VarChar)                                                                                                                         
    
    
    			};
@@ -54,7 +54,7 @@ namespace accessService
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from articleCategory where Id=@Id");
 			OleDbParameter[] para={
-									 new OleDbParameter("@Id",SqlDbType.Int)			};
+									 new OleDbParameter("@Id",OleDbType.Integer)			};
 			para[0].Value=Id;
 
 			return accessHelper.ExecuteNonQuery(accessHelper.conn,CommandType.Text,strSql.ToString(),para);
@@ -73,13 +73,13 @@ namespace accessService
 			strSql.Append("categoryDesption=@categoryDesption");
 			strSql.Append(" where Id=@Id");
 			OleDbParameter[] para={
-									 new OleDbParameter("@categoryTitle",SqlDbType.VarChar),                                                                                                                         
-									 new OleDbParameter("@categoryName",SqlDbType.VarChar),                                                                                                                         
-									 new OleDbParameter("@categoryEname",SqlDbType.VarChar),                                                                                                                         
-									 new OleDbParameter("@BZ",SqlDbType.VarChar),                                                                                                                         
-									 new OleDbParameter("@categoryKeyowrds",SqlDbType.VarChar),                                                                                                                         
-									 new OleDbParameter("@categoryDesption",SqlDbType.VarChar),                                                                                                                         
-									 new OleDbParameter("@Id",SqlDbType.Int)			};
+									 new OleDbParameter("@categoryTitle",OleDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@categoryName",OleDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@categoryEname",OleDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@BZ",OleDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@categoryKeyowrds",OleDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@categoryDesption",OleDbType.VarChar),                                                                                                                         
+									 new OleDbParameter("@Id",OleDbType.Integer)			};
 			para[6].Value=o.Id;                        
 			para[0].Value=o.categoryTitle;                        
 			para[1].Value=o.categoryName;                        
@@ -97,7 +97,7 @@ namespace accessService
 			strSql.Append(sql_select);
 			strSql.Append("where Id=@Id");
 			OleDbParameter[] para={
-									 new OleDbParameter("@Id",SqlDbType.Int)			};
+									 new OleDbParameter("@Id",OleDbType.Integer)			};
 			para[0].Value=Id;
 			using(OleDbDataReader odr=accessHelper.ExecuteReader(accessHelper.conn,CommandType.Text,strSql.ToString(),para))
 			{
@@ -126,7 +126,7 @@ namespace accessService
 			strSql.Append(sql_select);
 			strSql.Append(" where categoryEname=@categoryEname ");
 			OleDbParameter[] para={
-									 new OleDbParameter("@categoryEname",SqlDbType.VarChar)			};
+									 new OleDbParameter("@categoryEname",OleDbType.VarChar)			};
 			para[0].Value = sName ?? string.Empty;
 
 			using (OleDbDataReader odr = accessHelper.ExecuteReader(accessHelper.conn, CommandType.Text, strSql.ToString(), para))

@@ -33,16 +33,16 @@ namespace accessService
             strSql.Append("@userType");
             strSql.Append(")");
             OleDbParameter[] parameters = {
-					new OleDbParameter("@userName", SqlDbType.VarChar),
-					new OleDbParameter("@userMail", SqlDbType.VarChar),
-					new OleDbParameter("@userQQ", SqlDbType.VarChar),
-					new OleDbParameter("@userTX", SqlDbType.VarChar),
-					new OleDbParameter("@userBrithday", SqlDbType.VarChar),
-					new OleDbParameter("@userSex", SqlDbType.Int),
-					new OleDbParameter("@userQM", SqlDbType.VarChar),
-					new OleDbParameter("@userOpenId", SqlDbType.VarChar),
-					new OleDbParameter("@userPassword", SqlDbType.VarChar),
-					new OleDbParameter("@userType", SqlDbType.Int)
+					new OleDbParameter("@userName", OleDbType.VarChar),
+					new OleDbParameter("@userMail", OleDbType.VarChar),
+					new OleDbParameter("@userQQ", OleDbType.VarChar),
+					new OleDbParameter("@userTX", OleDbType.VarChar),
+					new OleDbParameter("@userBrithday", OleDbType.VarChar),
+					new OleDbParameter("@userSex", OleDbType.Integer),
+					new OleDbParameter("@userQM", OleDbType.VarChar),
+					new OleDbParameter("@userOpenId", OleDbType.VarChar),
+					new OleDbParameter("@userPassword", OleDbType.VarChar),
+					new OleDbParameter("@userType", OleDbType.Integer)
                     };
             parameters[0].Value = o.userName;
             parameters[1].Value = o.userMail;
@@ -63,7 +63,7 @@ namespace accessService
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from userInfo where Id=@Id");
             OleDbParameter[] parameters = {
-					new OleDbParameter("@Id", SqlDbType.Int)};
+					new OleDbParameter("@Id", OleDbType.Integer)};
             parameters[0].Value = Id;
             int result = accessHelper.ExecuteNonQuery(accessHelper.conn, CommandType.Text, strSql.ToString(), parameters);
             return result;
@@ -85,17 +85,17 @@ namespace accessService
             strSql.Append("userType=@userType");
             strSql.Append(" where Id=@Id");
             OleDbParameter[] parameters = {
-					new OleDbParameter("@userName",SqlDbType.VarChar),
-					new OleDbParameter("@userMail",SqlDbType.VarChar),
-					new OleDbParameter("@userQQ",SqlDbType.VarChar),
-					new OleDbParameter("@userTX",SqlDbType.VarChar),
-					new OleDbParameter("@userBrithday",SqlDbType.VarChar),
-					new OleDbParameter("@userSex",SqlDbType.Int),
-					new OleDbParameter("@userQM",SqlDbType.VarChar),
-					new OleDbParameter("@userOpenId",SqlDbType.VarChar),
-					new OleDbParameter("@userPassword",SqlDbType.VarChar),
-					new OleDbParameter("@userType",SqlDbType.Int),
-					new OleDbParameter("@Id", SqlDbType.Int)};
+					new OleDbParameter("@userName",OleDbType.VarChar),
+					new OleDbParameter("@userMail",OleDbType.VarChar),
+					new OleDbParameter("@userQQ",OleDbType.VarChar),
+					new OleDbParameter("@userTX",OleDbType.VarChar),
+					new OleDbParameter("@userBrithday",OleDbType.VarChar),
+					new OleDbParameter("@userSex",OleDbType.Integer),
+					new OleDbParameter("@userQM",OleDbType.VarChar),
+					new OleDbParameter("@userOpenId",OleDbType.VarChar),
+					new OleDbParameter("@userPassword",OleDbType.VarChar),
+					new OleDbParameter("@userType",OleDbType.Integer),
+					new OleDbParameter("@Id", OleDbType.Integer)};
             parameters[10].Value = o.Id;
             parameters[0].Value = o.userName;
             parameters[1].Value = o.userMail;
@@ -120,7 +120,7 @@ namespace accessService
             StringBuilder strSql = new StringBuilder();
             strSql.Append(sql_select);
             strSql.Append("where userMail=@userMail and userPassword=@userPassword ");
-            OleDbParameter[] parameters = { new OleDbParameter("@userMail", SqlDbType.VarChar), new OleDbParameter("@userPassword", SqlDbType.VarChar) };
+            OleDbParameter[] parameters = { new OleDbParameter("@userMail", OleDbType.VarChar), new OleDbParameter("@userPassword", OleDbType.VarChar) };
             parameters[0].Value = userMail;
             parameters[1].Value = userPwd;
             using (OleDbDataReader dr = accessHelper.ExecuteReader(accessHelper.conn, CommandType.Text, strSql.ToString(), parameters))
@@ -139,7 +139,7 @@ namespace accessService
             StringBuilder strSql = new StringBuilder();
             strSql.Append(sql_select);
             strSql.Append("where Id=@Id");
-            OleDbParameter[] parameters = { new OleDbParameter("@Id", SqlDbType.Int) };
+            OleDbParameter[] parameters = { new OleDbParameter("@Id", OleDbType.Integer) };
             parameters[0].Value = Id;
             using (OleDbDataReader dr = accessHelper.ExecuteReader(accessHelper.conn, CommandType.Text, strSql.ToString(), parameters))
             {
@@ -156,7 +156,7 @@ namespace accessService
             StringBuilder strSql = new StringBuilder();
             strSql.Append(sql_select);
             strSql.Append("where userOpenId=@userOpenId");
-            OleDbParameter[] parameters = { new OleDbParameter("@userOpenId", SqlDbType.VarChar) };
+            OleDbParameter[] parameters = { new OleDbParameter("@userOpenId", OleDbType.VarChar) };
             parameters[0].Value = userOpenId;
             using (OleDbDataReader dr = accessHelper.ExecuteReader(accessHelper.conn, CommandType.Text, strSql.ToString(), parameters))
             {
@@ -173,7 +173,7 @@ namespace accessService
             StringBuilder strSql = new StringBuilder();
             strSql.Append(sql_select);
             strSql.Append("where userName=@userName");
-            OleDbParameter[] parameters = { new OleDbParameter("@userName", SqlDbType.VarChar) };
+            OleDbParameter[] parameters = { new OleDbParameter("@userName", OleDbType.VarChar) };
             parameters[0].Value = userName;
             using (OleDbDataReader dr = accessHelper.ExecuteReader(accessHelper.conn, CommandType.Text, strSql.ToString(), parameters))
             {
@@ -259,7 +259,7 @@ namespace accessService
                 strSql.Append(" where userMail =@str");
             }
 
-            OleDbParameter[] parameters = { new OleDbParameter("@str", SqlDbType.VarChar) };
+            OleDbParameter[] parameters = { new OleDbParameter("@str", OleDbType.VarChar) };
             parameters[0].Value = str;
             object result = accessHelper.ExecuteScalar(accessHelper.conn, CommandType.Text, strSql.ToString(), parameters);
             return (int)result;

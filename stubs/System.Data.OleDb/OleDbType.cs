@@ -4,6 +4,7 @@ namespace System.Data.OleDb
     public enum OleDbType
     {
         Integer = 3,
+        VarChar = 200,
         LongVarChar = 201
     }
 }

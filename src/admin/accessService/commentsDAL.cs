@@ -28,13 +28,13 @@ namespace accessService
             strSql.Append("@commentShow");
             strSql.Append(")");
             System.Data.OleDb.OleDbParameter[] parameters = {
-                new System.Data.OleDb.OleDbParameter("@commentType", SqlDbType.Int),
-                new System.Data.OleDb.OleDbParameter("@commentAId", SqlDbType.Int),
-                new System.Data.OleDb.OleDbParameter("@commentIP", SqlDbType.VarChar),
-                new System.Data.OleDb.OleDbParameter("@commentFrom", SqlDbType.VarChar),
-                new System.Data.OleDb.OleDbParameter("@commentText", SqlDbType.Text),
-                new System.Data.OleDb.OleDbParameter("@commentTime", SqlDbType.VarChar),
-                new System.Data.OleDb.OleDbParameter("@commentShow", SqlDbType.Int)};
+                new System.Data.OleDb.OleDbParameter("@commentType", System.Data.OleDb.OleDbType.Integer),
+                new System.Data.OleDb.OleDbParameter("@commentAId", System.Data.OleDb.OleDbType.Integer),
+                new System.Data.OleDb.OleDbParameter("@commentIP", System.Data.OleDb.OleDbType.VarChar),
+                new System.Data.OleDb.OleDbParameter("@commentFrom", System.Data.OleDb.OleDbType.VarChar),
+                new System.Data.OleDb.OleDbParameter("@commentText", System.Data.OleDb.OleDbType.LongVarChar),
+                new System.Data.OleDb.OleDbParameter("@commentTime", System.Data.OleDb.OleDbType.VarChar),
+                new System.Data.OleDb.OleDbParameter("@commentShow", System.Data.OleDb.OleDbType.Integer)};
 
             parameters[0].Value = o.commentType;
             parameters[1].Value = o.commentAId;
@@ -56,7 +56,7 @@ namespace accessService
             StringBuilder strSql=new StringBuilder();
             strSql.Append("delete from comments where Id=@Id");
             System.Data.OleDb.OleDbParameter[] parameters = {
-					new System.Data.OleDb.OleDbParameter("@Id", SqlDbType.Int)			};
+					new System.Data.OleDb.OleDbParameter("@Id", System.Data.OleDb.OleDbType.Integer)			};
             parameters[0].Value = Id;
             int execRows = DBUtility.accessHelper.ExecuteNonQuery(DBUtility.accessHelper.conn, CommandType.Text, strSql.ToString(), parameters);
             return execRows;
@@ -74,14 +74,14 @@ namespace accessService
             strSql.Append("commentShow=@commentShow");
             strSql.Append(" where Id=@Id");
             System.Data.OleDb.OleDbParameter[] parameters = {
-                new System.Data.OleDb.OleDbParameter("@commentType", SqlDbType.Int),
-                new System.Data.OleDb.OleDbParameter("@commentAId", SqlDbType.Int),
-                new System.Data.OleDb.OleDbParameter("@commentIP", SqlDbType.VarChar),
-                new System.Data.OleDb.OleDbParameter("@commentFrom", SqlDbType.VarChar),
-                new System.Data.OleDb.OleDbParameter("@commentText", SqlDbType.Text),
-                new System.Data.OleDb.OleDbParameter("@commentTime", SqlDbType.VarChar),
-                new System.Data.OleDb.OleDbParameter("@commentShow", SqlDbType.Int),
-                new System.Data.OleDb.OleDbParameter("@Id", SqlDbType.Int)};
+                new System.Data.OleDb.OleDbParameter("@commentType", System.Data.OleDb.OleDbType.Integer),
+                new System.Data.OleDb.OleDbParameter("@commentAId", System.Data.OleDb.OleDbType.Integer),
+                new System.Data.OleDb.OleDbParameter("@commentIP", System.Data.OleDb.OleDbType.VarChar),
+                new System.Data.OleDb.OleDbParameter("@commentFrom", System.Data.OleDb.OleDbType.VarChar),
+                new System.Data.OleDb.OleDbParameter("@commentText", System.Data.OleDb.OleDbType.LongVarChar),
+                new System.Data.OleDb.OleDbParameter("@commentTime", System.Data.OleDb.OleDbType.VarChar),
+                new System.Data.OleDb.OleDbParameter("@commentShow", System.Data.OleDb.OleDbType.Integer),
+                new System.Data.OleDb.OleDbParameter("@Id", System.Data.OleDb.OleDbType.Integer)};
             parameters[7].Value = o.Id;
             parameters[0].Value = o.commentType;
             parameters[1].Value = o.commentAId;
@@ -105,7 +105,7 @@ namespace accessService
             strSql.Append(sql_select);
             strSql.Append("where Id=@Id");
             System.Data.OleDb.OleDbParameter[] parameters = {
-					new System.Data.OleDb.OleDbParameter("@Id", SqlDbType.Int)			};
+					new System.Data.OleDb.OleDbParameter("@Id", System.Data.OleDb.OleDbType.Integer)			};
             parameters[0].Value = Id;
 
             using (System.Data.OleDb.OleDbDataReader dataReader = DBUtility.accessHelper.ExecuteReader(DBUtility.accessHelper.conn, CommandType.Text, strSql.ToString(), parameters))
